@@ -1,0 +1,7 @@
+namespace GarleTra
+{
+    public interface ISwitchable
+    {
+        void UtilizeState(object state);
+    }
+}
