@@ -46,8 +46,10 @@ namespace ScanAppLe.Tests
             Environment.SetEnvironmentVariable("SAKURASCAN_RECORD", path);
 
             byte[] received = null;
+            Operation.UDPSlaveType slaveReply = new Operation.UDPSlaveType();
             Operation.DllUDPSlaveCallback slave = (ref Operation.UDPSlaveType reply) =>
             {
+                slaveReply = reply;
                 IntPtr buffer = Marshal.AllocHGlobal(record.Length);
                 Marshal.StructureToPtr(reply, buffer, false);
                 received = new byte[record.Length];
@@ -66,6 +68,9 @@ namespace ScanAppLe.Tests
             }
 
             Assert.Equal(record, received);
+            //Each character of a favourite has its own byte.
+            Assert.Equal(record[142], slaveReply.printerFavouritesC26);
+            Assert.Equal(record[143], slaveReply.printerFavouritesC27);
         }
     }
 }

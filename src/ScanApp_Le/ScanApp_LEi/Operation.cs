@@ -1193,7 +1193,7 @@ namespace GarleTra
 			[FieldOffset(142)]
 			public byte printerFavouritesC26;
 
-			[FieldOffset(142)]
+			[FieldOffset(143)]
 			public byte printerFavouritesC27;
 
 			[FieldOffset(144)]
