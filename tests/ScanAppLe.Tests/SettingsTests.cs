@@ -64,6 +64,16 @@ namespace ScanAppLe.Tests
         }
 
         [Fact]
+        public void AnIdThatWasNotEncryptedHereGivesNoPrinterConnection()
+        {
+            Operation.WriteRegistryKey("ID", "not an id");
+
+            Operation.ReadRegistryKeys();
+
+            Assert.Equal(DateTime.MinValue, Operation.getLastPrinterConnection());
+        }
+
+        [Fact]
         public void StoredPreviewIsReadAndAnUnknownOneIsResetToTrue()
         {
             Operation.ReadRegistryKeys();
