@@ -26,7 +26,7 @@ namespace GarleTra
             scannerSave = new ScannerSave();
             scannerSave.SetParentInstance(this);
 
-            ErrorCallbackA = ErrorReturnCallback;
+            ErrorCallbackA = Operation.SetError;
             Operation.pcName = Environment.MachineName;
             Operation.InitiateScanLib(Operation.pcName, ErrorCallbackA, null, null, null, scannerSave.SlaveCallbackA, null);
         }
@@ -34,11 +34,6 @@ namespace GarleTra
         #endregion
 
         #region Actions
-
-        private void ErrorReturnCallback(int value, string str)
-        {
-            Operation.SetError(value, str);
-        }
 
         private void ScannerInfoButton_Click(object sender, RoutedEventArgs e)
         {
