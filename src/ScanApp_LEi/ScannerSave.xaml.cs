@@ -228,21 +228,21 @@ namespace GarleTra
                     favPCBytesJ = null;
 
                 }
+                ScannerInfoListbox.ItemsSource = scanItems;
             }
             catch (NullReferenceException nullRef)
             {
-                Operation.SetError(13, nullRef.Data.ToString());
+                Operation.SetError(13, nullRef.ToString());
             }
             catch (ArgumentException argEx)
             {
-                Operation.SetError(13, argEx.Data.ToString());
+                Operation.SetError(13, argEx.ToString());
             }
             catch (Exception ex)
             {
-                Operation.SetError(13, ex.Data.ToString());
+                Operation.SetError(13, ex.ToString());
             }
 
-            ScannerInfoListbox.ItemsSource = scanItems;
             this.UpdateLayout();
         }
         private void SelectButton_Click(object sender, RoutedEventArgs e)
@@ -395,7 +395,7 @@ namespace GarleTra
             }
             catch (DirectoryNotFoundException dirEx)
             {
-                Operation.SetError(12, dirEx.Data.ToString());
+                Operation.SetError(12, dirEx.ToString());
             }
             catch (FileNotFoundException fnfEx)
             {
@@ -407,11 +407,11 @@ namespace GarleTra
             }
             catch (IOException ioEx)
             {
-                Operation.SetError(12, ioEx.Data.ToString());
+                Operation.SetError(12, ioEx.ToString());
             }
             catch (Exception ex)
             {
-                Operation.SetError(13, ex.Data.ToString());
+                Operation.SetError(13, ex.ToString());
             }
         }
 
@@ -421,6 +421,8 @@ namespace GarleTra
             scanErrors.printerFavourites = null;
             scanErrors.errorList = null;
 
+            //The scanner row goes with its data, until the scanner answers again.
+            ScannerInfoListbox.ClearValue(ListBox.ItemsSourceProperty);
             ListListView.ClearValue(ListBox.ItemsSourceProperty);
             ListListView.Items.Clear();
             listItems.Clear();

@@ -10,7 +10,7 @@
 #include <stdlib.h>
 #include <string.h>
 
-#define UDP_SLAVE_SIZE 795
+#define UDP_SLAVE_SIZE 797
 #define DIRECTORY_SIZE 1024
 
 typedef void (*ErrorReturn)(int value, const uint16_t *str);
@@ -55,11 +55,10 @@ int InitiateScanLib(const uint16_t *pcName, ErrorReturn error, FoundScannerRetur
 	return 1;
 }
 
-int TerminateScannerConnection(void)
+void TerminateScannerConnection(void)
 {
 	errorCallback = NULL;
 	slaveCallback = NULL;
-	return 0;
 }
 
 void GetErrors(void)

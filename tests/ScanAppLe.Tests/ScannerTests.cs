@@ -36,7 +36,7 @@ namespace ScanAppLe.Tests
         [Fact]
         public void GetErrorsHandsTheScannersReplyToTheSlaveCallback()
         {
-            byte[] record = new byte[795];
+            byte[] record = new byte[797];
             for (int i = 0; i < record.Length; i++)
             {
                 record[i] = (byte)(i % 251 + 1);
@@ -71,6 +71,7 @@ namespace ScanAppLe.Tests
             //Each character of a favourite has its own byte.
             Assert.Equal(record[142], slaveReply.printerFavouritesC26);
             Assert.Equal(record[143], slaveReply.printerFavouritesC27);
+            Assert.Equal(record[277], slaveReply.printerFavouritesG01);
         }
     }
 }

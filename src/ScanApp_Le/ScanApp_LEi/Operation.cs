@@ -70,7 +70,7 @@ namespace GarleTra
 		public static extern int AttachedToScanner();
 
 		[DllImport("SakuraScan.dll", EntryPoint="?TerminateScannerConnection@@YAXXZ", CallingConvention=CallingConvention.Cdecl)]
-		public static extern int TerminateScannerConnection();
+		public static extern void TerminateScannerConnection();
 
 		[DllImport("SakuraScan.dll", EntryPoint="?GetNumberOfScannerAttached@@YAHXZ", CallingConvention=CallingConvention.Cdecl)]
 		public static extern int GetNumberOfScannerAttached();
@@ -397,13 +397,14 @@ namespace GarleTra
 			{
 				SetRegSecurity();
 			}
+			string keyValue = null;
 			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
 			if (registryKey != null)
 			{
-				regDirectory = (string)registryKey.GetValue(keyName);
+				keyValue = (string)registryKey.GetValue(keyName);
 				registryKey.Close();
 			}
-			return regDirectory;
+			return keyValue;
 		}
 
 		public static void SetRegSecurity()
@@ -1595,1564 +1596,1564 @@ namespace GarleTra
 			[FieldOffset(276)]
 			public byte printerFavouritesF40;
 
-			[FieldOffset(275)]
+			[FieldOffset(277)]
 			public byte printerFavouritesG01;
 
-			[FieldOffset(276)]
+			[FieldOffset(278)]
 			public byte printerFavouritesG02;
 
-			[FieldOffset(277)]
+			[FieldOffset(279)]
 			public byte printerFavouritesG03;
 
-			[FieldOffset(278)]
+			[FieldOffset(280)]
 			public byte printerFavouritesG04;
 
-			[FieldOffset(279)]
+			[FieldOffset(281)]
 			public byte printerFavouritesG05;
 
-			[FieldOffset(280)]
+			[FieldOffset(282)]
 			public byte printerFavouritesG06;
 
-			[FieldOffset(281)]
+			[FieldOffset(283)]
 			public byte printerFavouritesG07;
 
-			[FieldOffset(282)]
+			[FieldOffset(284)]
 			public byte printerFavouritesG08;
 
-			[FieldOffset(283)]
+			[FieldOffset(285)]
 			public byte printerFavouritesG09;
 
-			[FieldOffset(284)]
+			[FieldOffset(286)]
 			public byte printerFavouritesG10;
 
-			[FieldOffset(285)]
+			[FieldOffset(287)]
 			public byte printerFavouritesG11;
 
-			[FieldOffset(286)]
+			[FieldOffset(288)]
 			public byte printerFavouritesG12;
 
-			[FieldOffset(287)]
+			[FieldOffset(289)]
 			public byte printerFavouritesG13;
 
-			[FieldOffset(288)]
+			[FieldOffset(290)]
 			public byte printerFavouritesG14;
 
-			[FieldOffset(289)]
+			[FieldOffset(291)]
 			public byte printerFavouritesG15;
 
-			[FieldOffset(290)]
+			[FieldOffset(292)]
 			public byte printerFavouritesG16;
 
-			[FieldOffset(291)]
+			[FieldOffset(293)]
 			public byte printerFavouritesG17;
 
-			[FieldOffset(292)]
+			[FieldOffset(294)]
 			public byte printerFavouritesG18;
 
-			[FieldOffset(293)]
+			[FieldOffset(295)]
 			public byte printerFavouritesG19;
 
-			[FieldOffset(294)]
+			[FieldOffset(296)]
 			public byte printerFavouritesG20;
 
-			[FieldOffset(295)]
+			[FieldOffset(297)]
 			public byte printerFavouritesG21;
 
-			[FieldOffset(296)]
+			[FieldOffset(298)]
 			public byte printerFavouritesG22;
 
-			[FieldOffset(297)]
+			[FieldOffset(299)]
 			public byte printerFavouritesG23;
 
-			[FieldOffset(298)]
+			[FieldOffset(300)]
 			public byte printerFavouritesG24;
 
-			[FieldOffset(299)]
+			[FieldOffset(301)]
 			public byte printerFavouritesG25;
 
-			[FieldOffset(300)]
+			[FieldOffset(302)]
 			public byte printerFavouritesG26;
 
-			[FieldOffset(301)]
+			[FieldOffset(303)]
 			public byte printerFavouritesG27;
 
-			[FieldOffset(302)]
+			[FieldOffset(304)]
 			public byte printerFavouritesG28;
 
-			[FieldOffset(303)]
+			[FieldOffset(305)]
 			public byte printerFavouritesG29;
 
-			[FieldOffset(304)]
+			[FieldOffset(306)]
 			public byte printerFavouritesG30;
 
-			[FieldOffset(305)]
+			[FieldOffset(307)]
 			public byte printerFavouritesG31;
 
-			[FieldOffset(306)]
+			[FieldOffset(308)]
 			public byte printerFavouritesG32;
 
-			[FieldOffset(307)]
+			[FieldOffset(309)]
 			public byte printerFavouritesG33;
 
-			[FieldOffset(308)]
+			[FieldOffset(310)]
 			public byte printerFavouritesG34;
 
-			[FieldOffset(309)]
+			[FieldOffset(311)]
 			public byte printerFavouritesG35;
 
-			[FieldOffset(310)]
+			[FieldOffset(312)]
 			public byte printerFavouritesG36;
 
-			[FieldOffset(311)]
+			[FieldOffset(313)]
 			public byte printerFavouritesG37;
 
-			[FieldOffset(312)]
+			[FieldOffset(314)]
 			public byte printerFavouritesG38;
 
-			[FieldOffset(313)]
+			[FieldOffset(315)]
 			public byte printerFavouritesG39;
 
-			[FieldOffset(314)]
+			[FieldOffset(316)]
 			public byte printerFavouritesG40;
 
-			[FieldOffset(315)]
+			[FieldOffset(317)]
 			public byte printerFavouritesH01;
 
-			[FieldOffset(316)]
+			[FieldOffset(318)]
 			public byte printerFavouritesH02;
 
-			[FieldOffset(317)]
+			[FieldOffset(319)]
 			public byte printerFavouritesH03;
 
-			[FieldOffset(318)]
+			[FieldOffset(320)]
 			public byte printerFavouritesH04;
 
-			[FieldOffset(319)]
+			[FieldOffset(321)]
 			public byte printerFavouritesH05;
 
-			[FieldOffset(320)]
+			[FieldOffset(322)]
 			public byte printerFavouritesH06;
 
-			[FieldOffset(321)]
+			[FieldOffset(323)]
 			public byte printerFavouritesH07;
 
-			[FieldOffset(322)]
+			[FieldOffset(324)]
 			public byte printerFavouritesH08;
 
-			[FieldOffset(323)]
+			[FieldOffset(325)]
 			public byte printerFavouritesH09;
 
-			[FieldOffset(324)]
+			[FieldOffset(326)]
 			public byte printerFavouritesH10;
 
-			[FieldOffset(325)]
+			[FieldOffset(327)]
 			public byte printerFavouritesH11;
 
-			[FieldOffset(326)]
+			[FieldOffset(328)]
 			public byte printerFavouritesH12;
 
-			[FieldOffset(327)]
+			[FieldOffset(329)]
 			public byte printerFavouritesH13;
 
-			[FieldOffset(328)]
+			[FieldOffset(330)]
 			public byte printerFavouritesH14;
 
-			[FieldOffset(329)]
+			[FieldOffset(331)]
 			public byte printerFavouritesH15;
 
-			[FieldOffset(330)]
+			[FieldOffset(332)]
 			public byte printerFavouritesH16;
 
-			[FieldOffset(331)]
+			[FieldOffset(333)]
 			public byte printerFavouritesH17;
 
-			[FieldOffset(332)]
+			[FieldOffset(334)]
 			public byte printerFavouritesH18;
 
-			[FieldOffset(333)]
+			[FieldOffset(335)]
 			public byte printerFavouritesH19;
 
-			[FieldOffset(334)]
+			[FieldOffset(336)]
 			public byte printerFavouritesH20;
 
-			[FieldOffset(335)]
+			[FieldOffset(337)]
 			public byte printerFavouritesH21;
 
-			[FieldOffset(336)]
+			[FieldOffset(338)]
 			public byte printerFavouritesH22;
 
-			[FieldOffset(337)]
+			[FieldOffset(339)]
 			public byte printerFavouritesH23;
 
-			[FieldOffset(338)]
+			[FieldOffset(340)]
 			public byte printerFavouritesH24;
 
-			[FieldOffset(339)]
+			[FieldOffset(341)]
 			public byte printerFavouritesH25;
 
-			[FieldOffset(340)]
+			[FieldOffset(342)]
 			public byte printerFavouritesH26;
 
-			[FieldOffset(341)]
+			[FieldOffset(343)]
 			public byte printerFavouritesH27;
 
-			[FieldOffset(342)]
+			[FieldOffset(344)]
 			public byte printerFavouritesH28;
 
-			[FieldOffset(343)]
+			[FieldOffset(345)]
 			public byte printerFavouritesH29;
 
-			[FieldOffset(344)]
+			[FieldOffset(346)]
 			public byte printerFavouritesH30;
 
-			[FieldOffset(345)]
+			[FieldOffset(347)]
 			public byte printerFavouritesH31;
 
-			[FieldOffset(346)]
+			[FieldOffset(348)]
 			public byte printerFavouritesH32;
 
-			[FieldOffset(347)]
+			[FieldOffset(349)]
 			public byte printerFavouritesH33;
 
-			[FieldOffset(348)]
+			[FieldOffset(350)]
 			public byte printerFavouritesH34;
 
-			[FieldOffset(349)]
+			[FieldOffset(351)]
 			public byte printerFavouritesH35;
 
-			[FieldOffset(350)]
+			[FieldOffset(352)]
 			public byte printerFavouritesH36;
 
-			[FieldOffset(351)]
+			[FieldOffset(353)]
 			public byte printerFavouritesH37;
 
-			[FieldOffset(352)]
+			[FieldOffset(354)]
 			public byte printerFavouritesH38;
 
-			[FieldOffset(353)]
+			[FieldOffset(355)]
 			public byte printerFavouritesH39;
 
-			[FieldOffset(354)]
+			[FieldOffset(356)]
 			public byte printerFavouritesH40;
 
-			[FieldOffset(355)]
+			[FieldOffset(357)]
 			public byte printerFavouritesI01;
 
-			[FieldOffset(356)]
+			[FieldOffset(358)]
 			public byte printerFavouritesI02;
 
-			[FieldOffset(357)]
+			[FieldOffset(359)]
 			public byte printerFavouritesI03;
 
-			[FieldOffset(358)]
+			[FieldOffset(360)]
 			public byte printerFavouritesI04;
 
-			[FieldOffset(359)]
+			[FieldOffset(361)]
 			public byte printerFavouritesI05;
 
-			[FieldOffset(360)]
+			[FieldOffset(362)]
 			public byte printerFavouritesI06;
 
-			[FieldOffset(361)]
+			[FieldOffset(363)]
 			public byte printerFavouritesI07;
 
-			[FieldOffset(362)]
+			[FieldOffset(364)]
 			public byte printerFavouritesI08;
 
-			[FieldOffset(363)]
+			[FieldOffset(365)]
 			public byte printerFavouritesI09;
 
-			[FieldOffset(364)]
+			[FieldOffset(366)]
 			public byte printerFavouritesI10;
 
-			[FieldOffset(365)]
+			[FieldOffset(367)]
 			public byte printerFavouritesI11;
 
-			[FieldOffset(366)]
+			[FieldOffset(368)]
 			public byte printerFavouritesI12;
 
-			[FieldOffset(367)]
+			[FieldOffset(369)]
 			public byte printerFavouritesI13;
 
-			[FieldOffset(368)]
+			[FieldOffset(370)]
 			public byte printerFavouritesI14;
 
-			[FieldOffset(369)]
+			[FieldOffset(371)]
 			public byte printerFavouritesI15;
 
-			[FieldOffset(370)]
+			[FieldOffset(372)]
 			public byte printerFavouritesI16;
 
-			[FieldOffset(371)]
+			[FieldOffset(373)]
 			public byte printerFavouritesI17;
 
-			[FieldOffset(372)]
+			[FieldOffset(374)]
 			public byte printerFavouritesI18;
 
-			[FieldOffset(373)]
+			[FieldOffset(375)]
 			public byte printerFavouritesI19;
 
-			[FieldOffset(374)]
+			[FieldOffset(376)]
 			public byte printerFavouritesI20;
 
-			[FieldOffset(375)]
+			[FieldOffset(377)]
 			public byte printerFavouritesI21;
 
-			[FieldOffset(376)]
+			[FieldOffset(378)]
 			public byte printerFavouritesI22;
 
-			[FieldOffset(377)]
+			[FieldOffset(379)]
 			public byte printerFavouritesI23;
 
-			[FieldOffset(378)]
+			[FieldOffset(380)]
 			public byte printerFavouritesI24;
 
-			[FieldOffset(379)]
+			[FieldOffset(381)]
 			public byte printerFavouritesI25;
 
-			[FieldOffset(380)]
+			[FieldOffset(382)]
 			public byte printerFavouritesI26;
 
-			[FieldOffset(381)]
+			[FieldOffset(383)]
 			public byte printerFavouritesI27;
 
-			[FieldOffset(382)]
+			[FieldOffset(384)]
 			public byte printerFavouritesI28;
 
-			[FieldOffset(383)]
+			[FieldOffset(385)]
 			public byte printerFavouritesI29;
 
-			[FieldOffset(384)]
+			[FieldOffset(386)]
 			public byte printerFavouritesI30;
 
-			[FieldOffset(385)]
+			[FieldOffset(387)]
 			public byte printerFavouritesI31;
 
-			[FieldOffset(386)]
+			[FieldOffset(388)]
 			public byte printerFavouritesI32;
 
-			[FieldOffset(387)]
+			[FieldOffset(389)]
 			public byte printerFavouritesI33;
 
-			[FieldOffset(388)]
+			[FieldOffset(390)]
 			public byte printerFavouritesI34;
 
-			[FieldOffset(389)]
+			[FieldOffset(391)]
 			public byte printerFavouritesI35;
 
-			[FieldOffset(390)]
+			[FieldOffset(392)]
 			public byte printerFavouritesI36;
 
-			[FieldOffset(391)]
+			[FieldOffset(393)]
 			public byte printerFavouritesI37;
 
-			[FieldOffset(392)]
+			[FieldOffset(394)]
 			public byte printerFavouritesI38;
 
-			[FieldOffset(393)]
+			[FieldOffset(395)]
 			public byte printerFavouritesI39;
 
-			[FieldOffset(394)]
+			[FieldOffset(396)]
 			public byte printerFavouritesI40;
 
-			[FieldOffset(395)]
+			[FieldOffset(397)]
 			public byte pcFavouritesA01;
 
-			[FieldOffset(396)]
+			[FieldOffset(398)]
 			public byte pcFavouritesA02;
 
-			[FieldOffset(397)]
+			[FieldOffset(399)]
 			public byte pcFavouritesA03;
 
-			[FieldOffset(398)]
+			[FieldOffset(400)]
 			public byte pcFavouritesA04;
 
-			[FieldOffset(399)]
+			[FieldOffset(401)]
 			public byte pcFavouritesA05;
 
-			[FieldOffset(400)]
+			[FieldOffset(402)]
 			public byte pcFavouritesA06;
 
-			[FieldOffset(401)]
+			[FieldOffset(403)]
 			public byte pcFavouritesA07;
 
-			[FieldOffset(402)]
+			[FieldOffset(404)]
 			public byte pcFavouritesA08;
 
-			[FieldOffset(403)]
+			[FieldOffset(405)]
 			public byte pcFavouritesA09;
 
-			[FieldOffset(404)]
+			[FieldOffset(406)]
 			public byte pcFavouritesA10;
 
-			[FieldOffset(405)]
+			[FieldOffset(407)]
 			public byte pcFavouritesA11;
 
-			[FieldOffset(406)]
+			[FieldOffset(408)]
 			public byte pcFavouritesA12;
 
-			[FieldOffset(407)]
+			[FieldOffset(409)]
 			public byte pcFavouritesA13;
 
-			[FieldOffset(408)]
+			[FieldOffset(410)]
 			public byte pcFavouritesA14;
 
-			[FieldOffset(409)]
+			[FieldOffset(411)]
 			public byte pcFavouritesA15;
 
-			[FieldOffset(410)]
+			[FieldOffset(412)]
 			public byte pcFavouritesA16;
 
-			[FieldOffset(411)]
+			[FieldOffset(413)]
 			public byte pcFavouritesA17;
 
-			[FieldOffset(412)]
+			[FieldOffset(414)]
 			public byte pcFavouritesA18;
 
-			[FieldOffset(413)]
+			[FieldOffset(415)]
 			public byte pcFavouritesA19;
 
-			[FieldOffset(414)]
+			[FieldOffset(416)]
 			public byte pcFavouritesA20;
 
-			[FieldOffset(415)]
+			[FieldOffset(417)]
 			public byte pcFavouritesA21;
 
-			[FieldOffset(416)]
+			[FieldOffset(418)]
 			public byte pcFavouritesA22;
 
-			[FieldOffset(417)]
+			[FieldOffset(419)]
 			public byte pcFavouritesA23;
 
-			[FieldOffset(418)]
+			[FieldOffset(420)]
 			public byte pcFavouritesA24;
 
-			[FieldOffset(419)]
+			[FieldOffset(421)]
 			public byte pcFavouritesA25;
 
-			[FieldOffset(420)]
+			[FieldOffset(422)]
 			public byte pcFavouritesA26;
 
-			[FieldOffset(421)]
+			[FieldOffset(423)]
 			public byte pcFavouritesA27;
 
-			[FieldOffset(422)]
+			[FieldOffset(424)]
 			public byte pcFavouritesA28;
 
-			[FieldOffset(423)]
+			[FieldOffset(425)]
 			public byte pcFavouritesA29;
 
-			[FieldOffset(424)]
+			[FieldOffset(426)]
 			public byte pcFavouritesA30;
 
-			[FieldOffset(425)]
+			[FieldOffset(427)]
 			public byte pcFavouritesA31;
 
-			[FieldOffset(426)]
+			[FieldOffset(428)]
 			public byte pcFavouritesA32;
 
-			[FieldOffset(427)]
+			[FieldOffset(429)]
 			public byte pcFavouritesA33;
 
-			[FieldOffset(428)]
+			[FieldOffset(430)]
 			public byte pcFavouritesA34;
 
-			[FieldOffset(429)]
+			[FieldOffset(431)]
 			public byte pcFavouritesA35;
 
-			[FieldOffset(430)]
+			[FieldOffset(432)]
 			public byte pcFavouritesA36;
 
-			[FieldOffset(431)]
+			[FieldOffset(433)]
 			public byte pcFavouritesA37;
 
-			[FieldOffset(432)]
+			[FieldOffset(434)]
 			public byte pcFavouritesA38;
 
-			[FieldOffset(433)]
+			[FieldOffset(435)]
 			public byte pcFavouritesA39;
 
-			[FieldOffset(434)]
+			[FieldOffset(436)]
 			public byte pcFavouritesA40;
 
-			[FieldOffset(435)]
+			[FieldOffset(437)]
 			public byte pcFavouritesB01;
 
-			[FieldOffset(436)]
+			[FieldOffset(438)]
 			public byte pcFavouritesB02;
 
-			[FieldOffset(437)]
+			[FieldOffset(439)]
 			public byte pcFavouritesB03;
 
-			[FieldOffset(438)]
+			[FieldOffset(440)]
 			public byte pcFavouritesB04;
 
-			[FieldOffset(439)]
+			[FieldOffset(441)]
 			public byte pcFavouritesB05;
 
-			[FieldOffset(440)]
+			[FieldOffset(442)]
 			public byte pcFavouritesB06;
 
-			[FieldOffset(441)]
+			[FieldOffset(443)]
 			public byte pcFavouritesB07;
 
-			[FieldOffset(442)]
+			[FieldOffset(444)]
 			public byte pcFavouritesB08;
 
-			[FieldOffset(443)]
+			[FieldOffset(445)]
 			public byte pcFavouritesB09;
 
-			[FieldOffset(444)]
+			[FieldOffset(446)]
 			public byte pcFavouritesB10;
 
-			[FieldOffset(445)]
+			[FieldOffset(447)]
 			public byte pcFavouritesB11;
 
-			[FieldOffset(446)]
+			[FieldOffset(448)]
 			public byte pcFavouritesB12;
 
-			[FieldOffset(447)]
+			[FieldOffset(449)]
 			public byte pcFavouritesB13;
 
-			[FieldOffset(448)]
+			[FieldOffset(450)]
 			public byte pcFavouritesB14;
 
-			[FieldOffset(449)]
+			[FieldOffset(451)]
 			public byte pcFavouritesB15;
 
-			[FieldOffset(450)]
+			[FieldOffset(452)]
 			public byte pcFavouritesB16;
 
-			[FieldOffset(451)]
+			[FieldOffset(453)]
 			public byte pcFavouritesB17;
 
-			[FieldOffset(452)]
+			[FieldOffset(454)]
 			public byte pcFavouritesB18;
 
-			[FieldOffset(453)]
+			[FieldOffset(455)]
 			public byte pcFavouritesB19;
 
-			[FieldOffset(454)]
+			[FieldOffset(456)]
 			public byte pcFavouritesB20;
 
-			[FieldOffset(455)]
+			[FieldOffset(457)]
 			public byte pcFavouritesB21;
 
-			[FieldOffset(456)]
+			[FieldOffset(458)]
 			public byte pcFavouritesB22;
 
-			[FieldOffset(457)]
+			[FieldOffset(459)]
 			public byte pcFavouritesB23;
 
-			[FieldOffset(458)]
+			[FieldOffset(460)]
 			public byte pcFavouritesB24;
 
-			[FieldOffset(459)]
+			[FieldOffset(461)]
 			public byte pcFavouritesB25;
 
-			[FieldOffset(460)]
+			[FieldOffset(462)]
 			public byte pcFavouritesB26;
 
-			[FieldOffset(461)]
+			[FieldOffset(463)]
 			public byte pcFavouritesB27;
 
-			[FieldOffset(462)]
+			[FieldOffset(464)]
 			public byte pcFavouritesB28;
 
-			[FieldOffset(463)]
+			[FieldOffset(465)]
 			public byte pcFavouritesB29;
 
-			[FieldOffset(464)]
+			[FieldOffset(466)]
 			public byte pcFavouritesB30;
 
-			[FieldOffset(465)]
+			[FieldOffset(467)]
 			public byte pcFavouritesB31;
 
-			[FieldOffset(466)]
+			[FieldOffset(468)]
 			public byte pcFavouritesB32;
 
-			[FieldOffset(467)]
+			[FieldOffset(469)]
 			public byte pcFavouritesB33;
 
-			[FieldOffset(468)]
+			[FieldOffset(470)]
 			public byte pcFavouritesB34;
 
-			[FieldOffset(469)]
+			[FieldOffset(471)]
 			public byte pcFavouritesB35;
 
-			[FieldOffset(470)]
+			[FieldOffset(472)]
 			public byte pcFavouritesB36;
 
-			[FieldOffset(471)]
+			[FieldOffset(473)]
 			public byte pcFavouritesB37;
 
-			[FieldOffset(472)]
+			[FieldOffset(474)]
 			public byte pcFavouritesB38;
 
-			[FieldOffset(473)]
+			[FieldOffset(475)]
 			public byte pcFavouritesB39;
 
-			[FieldOffset(474)]
+			[FieldOffset(476)]
 			public byte pcFavouritesB40;
 
-			[FieldOffset(475)]
+			[FieldOffset(477)]
 			public byte pcFavouritesC01;
 
-			[FieldOffset(476)]
+			[FieldOffset(478)]
 			public byte pcFavouritesC02;
 
-			[FieldOffset(477)]
+			[FieldOffset(479)]
 			public byte pcFavouritesC03;
 
-			[FieldOffset(478)]
+			[FieldOffset(480)]
 			public byte pcFavouritesC04;
 
-			[FieldOffset(479)]
+			[FieldOffset(481)]
 			public byte pcFavouritesC05;
 
-			[FieldOffset(480)]
+			[FieldOffset(482)]
 			public byte pcFavouritesC06;
 
-			[FieldOffset(481)]
+			[FieldOffset(483)]
 			public byte pcFavouritesC07;
 
-			[FieldOffset(482)]
+			[FieldOffset(484)]
 			public byte pcFavouritesC08;
 
-			[FieldOffset(483)]
+			[FieldOffset(485)]
 			public byte pcFavouritesC09;
 
-			[FieldOffset(484)]
+			[FieldOffset(486)]
 			public byte pcFavouritesC10;
 
-			[FieldOffset(485)]
+			[FieldOffset(487)]
 			public byte pcFavouritesC11;
 
-			[FieldOffset(486)]
+			[FieldOffset(488)]
 			public byte pcFavouritesC12;
 
-			[FieldOffset(487)]
+			[FieldOffset(489)]
 			public byte pcFavouritesC13;
 
-			[FieldOffset(488)]
+			[FieldOffset(490)]
 			public byte pcFavouritesC14;
 
-			[FieldOffset(489)]
+			[FieldOffset(491)]
 			public byte pcFavouritesC15;
 
-			[FieldOffset(490)]
+			[FieldOffset(492)]
 			public byte pcFavouritesC16;
 
-			[FieldOffset(491)]
+			[FieldOffset(493)]
 			public byte pcFavouritesC17;
 
-			[FieldOffset(492)]
+			[FieldOffset(494)]
 			public byte pcFavouritesC18;
 
-			[FieldOffset(493)]
+			[FieldOffset(495)]
 			public byte pcFavouritesC19;
 
-			[FieldOffset(494)]
+			[FieldOffset(496)]
 			public byte pcFavouritesC20;
 
-			[FieldOffset(495)]
+			[FieldOffset(497)]
 			public byte pcFavouritesC21;
 
-			[FieldOffset(496)]
+			[FieldOffset(498)]
 			public byte pcFavouritesC22;
 
-			[FieldOffset(497)]
+			[FieldOffset(499)]
 			public byte pcFavouritesC23;
 
-			[FieldOffset(498)]
+			[FieldOffset(500)]
 			public byte pcFavouritesC24;
 
-			[FieldOffset(499)]
+			[FieldOffset(501)]
 			public byte pcFavouritesC25;
 
-			[FieldOffset(500)]
+			[FieldOffset(502)]
 			public byte pcFavouritesC26;
 
-			[FieldOffset(501)]
+			[FieldOffset(503)]
 			public byte pcFavouritesC27;
 
-			[FieldOffset(502)]
+			[FieldOffset(504)]
 			public byte pcFavouritesC28;
 
-			[FieldOffset(503)]
+			[FieldOffset(505)]
 			public byte pcFavouritesC29;
 
-			[FieldOffset(504)]
+			[FieldOffset(506)]
 			public byte pcFavouritesC30;
 
-			[FieldOffset(505)]
+			[FieldOffset(507)]
 			public byte pcFavouritesC31;
 
-			[FieldOffset(506)]
+			[FieldOffset(508)]
 			public byte pcFavouritesC32;
 
-			[FieldOffset(507)]
+			[FieldOffset(509)]
 			public byte pcFavouritesC33;
 
-			[FieldOffset(508)]
+			[FieldOffset(510)]
 			public byte pcFavouritesC34;
 
-			[FieldOffset(509)]
+			[FieldOffset(511)]
 			public byte pcFavouritesC35;
 
-			[FieldOffset(510)]
+			[FieldOffset(512)]
 			public byte pcFavouritesC36;
 
-			[FieldOffset(511)]
+			[FieldOffset(513)]
 			public byte pcFavouritesC37;
 
-			[FieldOffset(512)]
+			[FieldOffset(514)]
 			public byte pcFavouritesC38;
 
-			[FieldOffset(513)]
+			[FieldOffset(515)]
 			public byte pcFavouritesC39;
 
-			[FieldOffset(514)]
+			[FieldOffset(516)]
 			public byte pcFavouritesC40;
 
-			[FieldOffset(515)]
+			[FieldOffset(517)]
 			public byte pcFavouritesD01;
 
-			[FieldOffset(516)]
+			[FieldOffset(518)]
 			public byte pcFavouritesD02;
 
-			[FieldOffset(517)]
+			[FieldOffset(519)]
 			public byte pcFavouritesD03;
 
-			[FieldOffset(518)]
+			[FieldOffset(520)]
 			public byte pcFavouritesD04;
 
-			[FieldOffset(519)]
+			[FieldOffset(521)]
 			public byte pcFavouritesD05;
 
-			[FieldOffset(520)]
+			[FieldOffset(522)]
 			public byte pcFavouritesD06;
 
-			[FieldOffset(521)]
+			[FieldOffset(523)]
 			public byte pcFavouritesD07;
 
-			[FieldOffset(522)]
+			[FieldOffset(524)]
 			public byte pcFavouritesD08;
 
-			[FieldOffset(523)]
+			[FieldOffset(525)]
 			public byte pcFavouritesD09;
 
-			[FieldOffset(524)]
+			[FieldOffset(526)]
 			public byte pcFavouritesD10;
 
-			[FieldOffset(525)]
+			[FieldOffset(527)]
 			public byte pcFavouritesD11;
 
-			[FieldOffset(526)]
+			[FieldOffset(528)]
 			public byte pcFavouritesD12;
 
-			[FieldOffset(527)]
+			[FieldOffset(529)]
 			public byte pcFavouritesD13;
 
-			[FieldOffset(528)]
+			[FieldOffset(530)]
 			public byte pcFavouritesD14;
 
-			[FieldOffset(529)]
+			[FieldOffset(531)]
 			public byte pcFavouritesD15;
 
-			[FieldOffset(530)]
+			[FieldOffset(532)]
 			public byte pcFavouritesD16;
 
-			[FieldOffset(531)]
+			[FieldOffset(533)]
 			public byte pcFavouritesD17;
 
-			[FieldOffset(532)]
+			[FieldOffset(534)]
 			public byte pcFavouritesD18;
 
-			[FieldOffset(533)]
+			[FieldOffset(535)]
 			public byte pcFavouritesD19;
 
-			[FieldOffset(534)]
+			[FieldOffset(536)]
 			public byte pcFavouritesD20;
 
-			[FieldOffset(535)]
+			[FieldOffset(537)]
 			public byte pcFavouritesD21;
 
-			[FieldOffset(536)]
+			[FieldOffset(538)]
 			public byte pcFavouritesD22;
 
-			[FieldOffset(537)]
+			[FieldOffset(539)]
 			public byte pcFavouritesD23;
 
-			[FieldOffset(538)]
+			[FieldOffset(540)]
 			public byte pcFavouritesD24;
 
-			[FieldOffset(539)]
+			[FieldOffset(541)]
 			public byte pcFavouritesD25;
 
-			[FieldOffset(540)]
+			[FieldOffset(542)]
 			public byte pcFavouritesD26;
 
-			[FieldOffset(541)]
+			[FieldOffset(543)]
 			public byte pcFavouritesD27;
 
-			[FieldOffset(542)]
+			[FieldOffset(544)]
 			public byte pcFavouritesD28;
 
-			[FieldOffset(543)]
+			[FieldOffset(545)]
 			public byte pcFavouritesD29;
 
-			[FieldOffset(544)]
+			[FieldOffset(546)]
 			public byte pcFavouritesD30;
 
-			[FieldOffset(545)]
+			[FieldOffset(547)]
 			public byte pcFavouritesD31;
 
-			[FieldOffset(546)]
+			[FieldOffset(548)]
 			public byte pcFavouritesD32;
 
-			[FieldOffset(547)]
+			[FieldOffset(549)]
 			public byte pcFavouritesD33;
 
-			[FieldOffset(548)]
+			[FieldOffset(550)]
 			public byte pcFavouritesD34;
 
-			[FieldOffset(549)]
+			[FieldOffset(551)]
 			public byte pcFavouritesD35;
 
-			[FieldOffset(550)]
+			[FieldOffset(552)]
 			public byte pcFavouritesD36;
 
-			[FieldOffset(551)]
+			[FieldOffset(553)]
 			public byte pcFavouritesD37;
 
-			[FieldOffset(552)]
+			[FieldOffset(554)]
 			public byte pcFavouritesD38;
 
-			[FieldOffset(553)]
+			[FieldOffset(555)]
 			public byte pcFavouritesD39;
 
-			[FieldOffset(554)]
+			[FieldOffset(556)]
 			public byte pcFavouritesD40;
 
-			[FieldOffset(555)]
+			[FieldOffset(557)]
 			public byte pcFavouritesE01;
 
-			[FieldOffset(556)]
+			[FieldOffset(558)]
 			public byte pcFavouritesE02;
 
-			[FieldOffset(557)]
+			[FieldOffset(559)]
 			public byte pcFavouritesE03;
 
-			[FieldOffset(558)]
+			[FieldOffset(560)]
 			public byte pcFavouritesE04;
 
-			[FieldOffset(559)]
+			[FieldOffset(561)]
 			public byte pcFavouritesE05;
 
-			[FieldOffset(560)]
+			[FieldOffset(562)]
 			public byte pcFavouritesE06;
 
-			[FieldOffset(561)]
+			[FieldOffset(563)]
 			public byte pcFavouritesE07;
 
-			[FieldOffset(562)]
+			[FieldOffset(564)]
 			public byte pcFavouritesE08;
 
-			[FieldOffset(563)]
+			[FieldOffset(565)]
 			public byte pcFavouritesE09;
 
-			[FieldOffset(564)]
+			[FieldOffset(566)]
 			public byte pcFavouritesE10;
 
-			[FieldOffset(565)]
+			[FieldOffset(567)]
 			public byte pcFavouritesE11;
 
-			[FieldOffset(566)]
+			[FieldOffset(568)]
 			public byte pcFavouritesE12;
 
-			[FieldOffset(567)]
+			[FieldOffset(569)]
 			public byte pcFavouritesE13;
 
-			[FieldOffset(568)]
+			[FieldOffset(570)]
 			public byte pcFavouritesE14;
 
-			[FieldOffset(569)]
+			[FieldOffset(571)]
 			public byte pcFavouritesE15;
 
-			[FieldOffset(570)]
+			[FieldOffset(572)]
 			public byte pcFavouritesE16;
 
-			[FieldOffset(571)]
+			[FieldOffset(573)]
 			public byte pcFavouritesE17;
 
-			[FieldOffset(572)]
+			[FieldOffset(574)]
 			public byte pcFavouritesE18;
 
-			[FieldOffset(573)]
+			[FieldOffset(575)]
 			public byte pcFavouritesE19;
 
-			[FieldOffset(574)]
+			[FieldOffset(576)]
 			public byte pcFavouritesE20;
 
-			[FieldOffset(575)]
+			[FieldOffset(577)]
 			public byte pcFavouritesE21;
 
-			[FieldOffset(576)]
+			[FieldOffset(578)]
 			public byte pcFavouritesE22;
 
-			[FieldOffset(577)]
+			[FieldOffset(579)]
 			public byte pcFavouritesE23;
 
-			[FieldOffset(578)]
+			[FieldOffset(580)]
 			public byte pcFavouritesE24;
 
-			[FieldOffset(579)]
+			[FieldOffset(581)]
 			public byte pcFavouritesE25;
 
-			[FieldOffset(580)]
+			[FieldOffset(582)]
 			public byte pcFavouritesE26;
 
-			[FieldOffset(581)]
+			[FieldOffset(583)]
 			public byte pcFavouritesE27;
 
-			[FieldOffset(582)]
+			[FieldOffset(584)]
 			public byte pcFavouritesE28;
 
-			[FieldOffset(583)]
+			[FieldOffset(585)]
 			public byte pcFavouritesE29;
 
-			[FieldOffset(584)]
+			[FieldOffset(586)]
 			public byte pcFavouritesE30;
 
-			[FieldOffset(585)]
+			[FieldOffset(587)]
 			public byte pcFavouritesE31;
 
-			[FieldOffset(586)]
+			[FieldOffset(588)]
 			public byte pcFavouritesE32;
 
-			[FieldOffset(587)]
+			[FieldOffset(589)]
 			public byte pcFavouritesE33;
 
-			[FieldOffset(588)]
+			[FieldOffset(590)]
 			public byte pcFavouritesE34;
 
-			[FieldOffset(589)]
+			[FieldOffset(591)]
 			public byte pcFavouritesE35;
 
-			[FieldOffset(590)]
+			[FieldOffset(592)]
 			public byte pcFavouritesE36;
 
-			[FieldOffset(591)]
+			[FieldOffset(593)]
 			public byte pcFavouritesE37;
 
-			[FieldOffset(592)]
+			[FieldOffset(594)]
 			public byte pcFavouritesE38;
 
-			[FieldOffset(593)]
+			[FieldOffset(595)]
 			public byte pcFavouritesE39;
 
-			[FieldOffset(594)]
+			[FieldOffset(596)]
 			public byte pcFavouritesE40;
 
-			[FieldOffset(595)]
+			[FieldOffset(597)]
 			public byte pcFavouritesF01;
 
-			[FieldOffset(596)]
+			[FieldOffset(598)]
 			public byte pcFavouritesF02;
 
-			[FieldOffset(597)]
+			[FieldOffset(599)]
 			public byte pcFavouritesF03;
 
-			[FieldOffset(598)]
+			[FieldOffset(600)]
 			public byte pcFavouritesF04;
 
-			[FieldOffset(599)]
+			[FieldOffset(601)]
 			public byte pcFavouritesF05;
 
-			[FieldOffset(600)]
+			[FieldOffset(602)]
 			public byte pcFavouritesF06;
 
-			[FieldOffset(601)]
+			[FieldOffset(603)]
 			public byte pcFavouritesF07;
 
-			[FieldOffset(602)]
+			[FieldOffset(604)]
 			public byte pcFavouritesF08;
 
-			[FieldOffset(603)]
+			[FieldOffset(605)]
 			public byte pcFavouritesF09;
 
-			[FieldOffset(604)]
+			[FieldOffset(606)]
 			public byte pcFavouritesF10;
 
-			[FieldOffset(605)]
+			[FieldOffset(607)]
 			public byte pcFavouritesF11;
 
-			[FieldOffset(606)]
+			[FieldOffset(608)]
 			public byte pcFavouritesF12;
 
-			[FieldOffset(607)]
+			[FieldOffset(609)]
 			public byte pcFavouritesF13;
 
-			[FieldOffset(608)]
+			[FieldOffset(610)]
 			public byte pcFavouritesF14;
 
-			[FieldOffset(609)]
+			[FieldOffset(611)]
 			public byte pcFavouritesF15;
 
-			[FieldOffset(610)]
+			[FieldOffset(612)]
 			public byte pcFavouritesF16;
 
-			[FieldOffset(611)]
+			[FieldOffset(613)]
 			public byte pcFavouritesF17;
 
-			[FieldOffset(612)]
+			[FieldOffset(614)]
 			public byte pcFavouritesF18;
 
-			[FieldOffset(613)]
+			[FieldOffset(615)]
 			public byte pcFavouritesF19;
 
-			[FieldOffset(614)]
+			[FieldOffset(616)]
 			public byte pcFavouritesF20;
 
-			[FieldOffset(615)]
+			[FieldOffset(617)]
 			public byte pcFavouritesF21;
 
-			[FieldOffset(616)]
+			[FieldOffset(618)]
 			public byte pcFavouritesF22;
 
-			[FieldOffset(617)]
+			[FieldOffset(619)]
 			public byte pcFavouritesF23;
 
-			[FieldOffset(618)]
+			[FieldOffset(620)]
 			public byte pcFavouritesF24;
 
-			[FieldOffset(619)]
+			[FieldOffset(621)]
 			public byte pcFavouritesF25;
 
-			[FieldOffset(620)]
+			[FieldOffset(622)]
 			public byte pcFavouritesF26;
 
-			[FieldOffset(621)]
+			[FieldOffset(623)]
 			public byte pcFavouritesF27;
 
-			[FieldOffset(622)]
+			[FieldOffset(624)]
 			public byte pcFavouritesF28;
 
-			[FieldOffset(623)]
+			[FieldOffset(625)]
 			public byte pcFavouritesF29;
 
-			[FieldOffset(624)]
+			[FieldOffset(626)]
 			public byte pcFavouritesF30;
 
-			[FieldOffset(625)]
+			[FieldOffset(627)]
 			public byte pcFavouritesF31;
 
-			[FieldOffset(626)]
+			[FieldOffset(628)]
 			public byte pcFavouritesF32;
 
-			[FieldOffset(627)]
+			[FieldOffset(629)]
 			public byte pcFavouritesF33;
 
-			[FieldOffset(628)]
+			[FieldOffset(630)]
 			public byte pcFavouritesF34;
 
-			[FieldOffset(629)]
+			[FieldOffset(631)]
 			public byte pcFavouritesF35;
 
-			[FieldOffset(630)]
+			[FieldOffset(632)]
 			public byte pcFavouritesF36;
 
-			[FieldOffset(631)]
+			[FieldOffset(633)]
 			public byte pcFavouritesF37;
 
-			[FieldOffset(632)]
+			[FieldOffset(634)]
 			public byte pcFavouritesF38;
 
-			[FieldOffset(633)]
+			[FieldOffset(635)]
 			public byte pcFavouritesF39;
 
-			[FieldOffset(634)]
+			[FieldOffset(636)]
 			public byte pcFavouritesF40;
 
-			[FieldOffset(635)]
+			[FieldOffset(637)]
 			public byte pcFavouritesG01;
 
-			[FieldOffset(636)]
+			[FieldOffset(638)]
 			public byte pcFavouritesG02;
 
-			[FieldOffset(637)]
+			[FieldOffset(639)]
 			public byte pcFavouritesG03;
 
-			[FieldOffset(638)]
+			[FieldOffset(640)]
 			public byte pcFavouritesG04;
 
-			[FieldOffset(639)]
+			[FieldOffset(641)]
 			public byte pcFavouritesG05;
 
-			[FieldOffset(640)]
+			[FieldOffset(642)]
 			public byte pcFavouritesG06;
 
-			[FieldOffset(641)]
+			[FieldOffset(643)]
 			public byte pcFavouritesG07;
 
-			[FieldOffset(642)]
+			[FieldOffset(644)]
 			public byte pcFavouritesG08;
 
-			[FieldOffset(643)]
+			[FieldOffset(645)]
 			public byte pcFavouritesG09;
 
-			[FieldOffset(644)]
+			[FieldOffset(646)]
 			public byte pcFavouritesG10;
 
-			[FieldOffset(645)]
+			[FieldOffset(647)]
 			public byte pcFavouritesG11;
 
-			[FieldOffset(646)]
+			[FieldOffset(648)]
 			public byte pcFavouritesG12;
 
-			[FieldOffset(647)]
+			[FieldOffset(649)]
 			public byte pcFavouritesG13;
 
-			[FieldOffset(648)]
+			[FieldOffset(650)]
 			public byte pcFavouritesG14;
 
-			[FieldOffset(649)]
+			[FieldOffset(651)]
 			public byte pcFavouritesG15;
 
-			[FieldOffset(650)]
+			[FieldOffset(652)]
 			public byte pcFavouritesG16;
 
-			[FieldOffset(651)]
+			[FieldOffset(653)]
 			public byte pcFavouritesG17;
 
-			[FieldOffset(652)]
+			[FieldOffset(654)]
 			public byte pcFavouritesG18;
 
-			[FieldOffset(653)]
+			[FieldOffset(655)]
 			public byte pcFavouritesG19;
 
-			[FieldOffset(654)]
+			[FieldOffset(656)]
 			public byte pcFavouritesG20;
 
-			[FieldOffset(655)]
+			[FieldOffset(657)]
 			public byte pcFavouritesG21;
 
-			[FieldOffset(656)]
+			[FieldOffset(658)]
 			public byte pcFavouritesG22;
 
-			[FieldOffset(657)]
+			[FieldOffset(659)]
 			public byte pcFavouritesG23;
 
-			[FieldOffset(658)]
+			[FieldOffset(660)]
 			public byte pcFavouritesG24;
 
-			[FieldOffset(659)]
+			[FieldOffset(661)]
 			public byte pcFavouritesG25;
 
-			[FieldOffset(660)]
+			[FieldOffset(662)]
 			public byte pcFavouritesG26;
 
-			[FieldOffset(661)]
+			[FieldOffset(663)]
 			public byte pcFavouritesG27;
 
-			[FieldOffset(662)]
+			[FieldOffset(664)]
 			public byte pcFavouritesG28;
 
-			[FieldOffset(663)]
+			[FieldOffset(665)]
 			public byte pcFavouritesG29;
 
-			[FieldOffset(664)]
+			[FieldOffset(666)]
 			public byte pcFavouritesG30;
 
-			[FieldOffset(665)]
+			[FieldOffset(667)]
 			public byte pcFavouritesG31;
 
-			[FieldOffset(666)]
+			[FieldOffset(668)]
 			public byte pcFavouritesG32;
 
-			[FieldOffset(667)]
+			[FieldOffset(669)]
 			public byte pcFavouritesG33;
 
-			[FieldOffset(668)]
+			[FieldOffset(670)]
 			public byte pcFavouritesG34;
 
-			[FieldOffset(669)]
+			[FieldOffset(671)]
 			public byte pcFavouritesG35;
 
-			[FieldOffset(670)]
+			[FieldOffset(672)]
 			public byte pcFavouritesG36;
 
-			[FieldOffset(671)]
+			[FieldOffset(673)]
 			public byte pcFavouritesG37;
 
-			[FieldOffset(672)]
+			[FieldOffset(674)]
 			public byte pcFavouritesG38;
 
-			[FieldOffset(673)]
+			[FieldOffset(675)]
 			public byte pcFavouritesG39;
 
-			[FieldOffset(674)]
+			[FieldOffset(676)]
 			public byte pcFavouritesG40;
 
-			[FieldOffset(675)]
+			[FieldOffset(677)]
 			public byte pcFavouritesH01;
 
-			[FieldOffset(676)]
+			[FieldOffset(678)]
 			public byte pcFavouritesH02;
 
-			[FieldOffset(677)]
+			[FieldOffset(679)]
 			public byte pcFavouritesH03;
 
-			[FieldOffset(678)]
+			[FieldOffset(680)]
 			public byte pcFavouritesH04;
 
-			[FieldOffset(679)]
+			[FieldOffset(681)]
 			public byte pcFavouritesH05;
 
-			[FieldOffset(680)]
+			[FieldOffset(682)]
 			public byte pcFavouritesH06;
 
-			[FieldOffset(681)]
+			[FieldOffset(683)]
 			public byte pcFavouritesH07;
 
-			[FieldOffset(682)]
+			[FieldOffset(684)]
 			public byte pcFavouritesH08;
 
-			[FieldOffset(683)]
+			[FieldOffset(685)]
 			public byte pcFavouritesH09;
 
-			[FieldOffset(684)]
+			[FieldOffset(686)]
 			public byte pcFavouritesH10;
 
-			[FieldOffset(685)]
+			[FieldOffset(687)]
 			public byte pcFavouritesH11;
 
-			[FieldOffset(686)]
+			[FieldOffset(688)]
 			public byte pcFavouritesH12;
 
-			[FieldOffset(687)]
+			[FieldOffset(689)]
 			public byte pcFavouritesH13;
 
-			[FieldOffset(688)]
+			[FieldOffset(690)]
 			public byte pcFavouritesH14;
 
-			[FieldOffset(689)]
+			[FieldOffset(691)]
 			public byte pcFavouritesH15;
 
-			[FieldOffset(690)]
+			[FieldOffset(692)]
 			public byte pcFavouritesH16;
 
-			[FieldOffset(691)]
+			[FieldOffset(693)]
 			public byte pcFavouritesH17;
 
-			[FieldOffset(692)]
+			[FieldOffset(694)]
 			public byte pcFavouritesH18;
 
-			[FieldOffset(693)]
+			[FieldOffset(695)]
 			public byte pcFavouritesH19;
 
-			[FieldOffset(694)]
+			[FieldOffset(696)]
 			public byte pcFavouritesH20;
 
-			[FieldOffset(695)]
+			[FieldOffset(697)]
 			public byte pcFavouritesH21;
 
-			[FieldOffset(696)]
+			[FieldOffset(698)]
 			public byte pcFavouritesH22;
 
-			[FieldOffset(697)]
+			[FieldOffset(699)]
 			public byte pcFavouritesH23;
 
-			[FieldOffset(698)]
+			[FieldOffset(700)]
 			public byte pcFavouritesH24;
 
-			[FieldOffset(699)]
+			[FieldOffset(701)]
 			public byte pcFavouritesH25;
 
-			[FieldOffset(700)]
+			[FieldOffset(702)]
 			public byte pcFavouritesH26;
 
-			[FieldOffset(701)]
+			[FieldOffset(703)]
 			public byte pcFavouritesH27;
 
-			[FieldOffset(702)]
+			[FieldOffset(704)]
 			public byte pcFavouritesH28;
 
-			[FieldOffset(703)]
+			[FieldOffset(705)]
 			public byte pcFavouritesH29;
 
-			[FieldOffset(704)]
+			[FieldOffset(706)]
 			public byte pcFavouritesH30;
 
-			[FieldOffset(705)]
+			[FieldOffset(707)]
 			public byte pcFavouritesH31;
 
-			[FieldOffset(706)]
+			[FieldOffset(708)]
 			public byte pcFavouritesH32;
 
-			[FieldOffset(707)]
+			[FieldOffset(709)]
 			public byte pcFavouritesH33;
 
-			[FieldOffset(708)]
+			[FieldOffset(710)]
 			public byte pcFavouritesH34;
 
-			[FieldOffset(709)]
+			[FieldOffset(711)]
 			public byte pcFavouritesH35;
 
-			[FieldOffset(710)]
+			[FieldOffset(712)]
 			public byte pcFavouritesH36;
 
-			[FieldOffset(711)]
+			[FieldOffset(713)]
 			public byte pcFavouritesH37;
 
-			[FieldOffset(712)]
+			[FieldOffset(714)]
 			public byte pcFavouritesH38;
 
-			[FieldOffset(713)]
+			[FieldOffset(715)]
 			public byte pcFavouritesH39;
 
-			[FieldOffset(714)]
+			[FieldOffset(716)]
 			public byte pcFavouritesH40;
 
-			[FieldOffset(715)]
+			[FieldOffset(717)]
 			public byte pcFavouritesI01;
 
-			[FieldOffset(716)]
+			[FieldOffset(718)]
 			public byte pcFavouritesI02;
 
-			[FieldOffset(717)]
+			[FieldOffset(719)]
 			public byte pcFavouritesI03;
 
-			[FieldOffset(718)]
+			[FieldOffset(720)]
 			public byte pcFavouritesI04;
 
-			[FieldOffset(719)]
+			[FieldOffset(721)]
 			public byte pcFavouritesI05;
 
-			[FieldOffset(720)]
+			[FieldOffset(722)]
 			public byte pcFavouritesI06;
 
-			[FieldOffset(721)]
+			[FieldOffset(723)]
 			public byte pcFavouritesI07;
 
-			[FieldOffset(722)]
+			[FieldOffset(724)]
 			public byte pcFavouritesI08;
 
-			[FieldOffset(723)]
+			[FieldOffset(725)]
 			public byte pcFavouritesI09;
 
-			[FieldOffset(724)]
+			[FieldOffset(726)]
 			public byte pcFavouritesI10;
 
-			[FieldOffset(725)]
+			[FieldOffset(727)]
 			public byte pcFavouritesI11;
 
-			[FieldOffset(726)]
+			[FieldOffset(728)]
 			public byte pcFavouritesI12;
 
-			[FieldOffset(727)]
+			[FieldOffset(729)]
 			public byte pcFavouritesI13;
 
-			[FieldOffset(728)]
+			[FieldOffset(730)]
 			public byte pcFavouritesI14;
 
-			[FieldOffset(729)]
+			[FieldOffset(731)]
 			public byte pcFavouritesI15;
 
-			[FieldOffset(730)]
+			[FieldOffset(732)]
 			public byte pcFavouritesI16;
 
-			[FieldOffset(731)]
+			[FieldOffset(733)]
 			public byte pcFavouritesI17;
 
-			[FieldOffset(732)]
+			[FieldOffset(734)]
 			public byte pcFavouritesI18;
 
-			[FieldOffset(733)]
+			[FieldOffset(735)]
 			public byte pcFavouritesI19;
 
-			[FieldOffset(734)]
+			[FieldOffset(736)]
 			public byte pcFavouritesI20;
 
-			[FieldOffset(735)]
+			[FieldOffset(737)]
 			public byte pcFavouritesI21;
 
-			[FieldOffset(736)]
+			[FieldOffset(738)]
 			public byte pcFavouritesI22;
 
-			[FieldOffset(737)]
+			[FieldOffset(739)]
 			public byte pcFavouritesI23;
 
-			[FieldOffset(738)]
+			[FieldOffset(740)]
 			public byte pcFavouritesI24;
 
-			[FieldOffset(739)]
+			[FieldOffset(741)]
 			public byte pcFavouritesI25;
 
-			[FieldOffset(740)]
+			[FieldOffset(742)]
 			public byte pcFavouritesI26;
 
-			[FieldOffset(741)]
+			[FieldOffset(743)]
 			public byte pcFavouritesI27;
 
-			[FieldOffset(742)]
+			[FieldOffset(744)]
 			public byte pcFavouritesI28;
 
-			[FieldOffset(743)]
+			[FieldOffset(745)]
 			public byte pcFavouritesI29;
 
-			[FieldOffset(744)]
+			[FieldOffset(746)]
 			public byte pcFavouritesI30;
 
-			[FieldOffset(745)]
+			[FieldOffset(747)]
 			public byte pcFavouritesI31;
 
-			[FieldOffset(746)]
+			[FieldOffset(748)]
 			public byte pcFavouritesI32;
 
-			[FieldOffset(747)]
+			[FieldOffset(749)]
 			public byte pcFavouritesI33;
 
-			[FieldOffset(748)]
+			[FieldOffset(750)]
 			public byte pcFavouritesI34;
 
-			[FieldOffset(749)]
+			[FieldOffset(751)]
 			public byte pcFavouritesI35;
 
-			[FieldOffset(750)]
+			[FieldOffset(752)]
 			public byte pcFavouritesI36;
 
-			[FieldOffset(751)]
+			[FieldOffset(753)]
 			public byte pcFavouritesI37;
 
-			[FieldOffset(752)]
+			[FieldOffset(754)]
 			public byte pcFavouritesI38;
 
-			[FieldOffset(753)]
+			[FieldOffset(755)]
 			public byte pcFavouritesI39;
 
-			[FieldOffset(754)]
+			[FieldOffset(756)]
 			public byte pcFavouritesI40;
 
-			[FieldOffset(755)]
+			[FieldOffset(757)]
 			public byte pcFavouritesJ01;
 
-			[FieldOffset(756)]
+			[FieldOffset(758)]
 			public byte pcFavouritesJ02;
 
-			[FieldOffset(757)]
+			[FieldOffset(759)]
 			public byte pcFavouritesJ03;
 
-			[FieldOffset(758)]
+			[FieldOffset(760)]
 			public byte pcFavouritesJ04;
 
-			[FieldOffset(759)]
+			[FieldOffset(761)]
 			public byte pcFavouritesJ05;
 
-			[FieldOffset(760)]
+			[FieldOffset(762)]
 			public byte pcFavouritesJ06;
 
-			[FieldOffset(761)]
+			[FieldOffset(763)]
 			public byte pcFavouritesJ07;
 
-			[FieldOffset(762)]
+			[FieldOffset(764)]
 			public byte pcFavouritesJ08;
 
-			[FieldOffset(763)]
+			[FieldOffset(765)]
 			public byte pcFavouritesJ09;
 
-			[FieldOffset(764)]
+			[FieldOffset(766)]
 			public byte pcFavouritesJ10;
 
-			[FieldOffset(765)]
+			[FieldOffset(767)]
 			public byte pcFavouritesJ11;
 
-			[FieldOffset(766)]
+			[FieldOffset(768)]
 			public byte pcFavouritesJ12;
 
-			[FieldOffset(767)]
+			[FieldOffset(769)]
 			public byte pcFavouritesJ13;
 
-			[FieldOffset(768)]
+			[FieldOffset(770)]
 			public byte pcFavouritesJ14;
 
-			[FieldOffset(769)]
+			[FieldOffset(771)]
 			public byte pcFavouritesJ15;
 
-			[FieldOffset(770)]
+			[FieldOffset(772)]
 			public byte pcFavouritesJ16;
 
-			[FieldOffset(771)]
+			[FieldOffset(773)]
 			public byte pcFavouritesJ17;
 
-			[FieldOffset(772)]
+			[FieldOffset(774)]
 			public byte pcFavouritesJ18;
 
-			[FieldOffset(773)]
+			[FieldOffset(775)]
 			public byte pcFavouritesJ19;
 
-			[FieldOffset(774)]
+			[FieldOffset(776)]
 			public byte pcFavouritesJ20;
 
-			[FieldOffset(775)]
+			[FieldOffset(777)]
 			public byte pcFavouritesJ21;
 
-			[FieldOffset(776)]
+			[FieldOffset(778)]
 			public byte pcFavouritesJ22;
 
-			[FieldOffset(777)]
+			[FieldOffset(779)]
 			public byte pcFavouritesJ23;
 
-			[FieldOffset(778)]
+			[FieldOffset(780)]
 			public byte pcFavouritesJ24;
 
-			[FieldOffset(779)]
+			[FieldOffset(781)]
 			public byte pcFavouritesJ25;
 
-			[FieldOffset(780)]
+			[FieldOffset(782)]
 			public byte pcFavouritesJ26;
 
-			[FieldOffset(781)]
+			[FieldOffset(783)]
 			public byte pcFavouritesJ27;
 
-			[FieldOffset(782)]
+			[FieldOffset(784)]
 			public byte pcFavouritesJ28;
 
-			[FieldOffset(783)]
+			[FieldOffset(785)]
 			public byte pcFavouritesJ29;
 
-			[FieldOffset(784)]
+			[FieldOffset(786)]
 			public byte pcFavouritesJ30;
 
-			[FieldOffset(785)]
+			[FieldOffset(787)]
 			public byte pcFavouritesJ31;
 
-			[FieldOffset(786)]
+			[FieldOffset(788)]
 			public byte pcFavouritesJ32;
 
-			[FieldOffset(787)]
+			[FieldOffset(789)]
 			public byte pcFavouritesJ33;
 
-			[FieldOffset(788)]
+			[FieldOffset(790)]
 			public byte pcFavouritesJ34;
 
-			[FieldOffset(789)]
+			[FieldOffset(791)]
 			public byte pcFavouritesJ35;
 
-			[FieldOffset(790)]
+			[FieldOffset(792)]
 			public byte pcFavouritesJ36;
 
-			[FieldOffset(791)]
+			[FieldOffset(793)]
 			public byte pcFavouritesJ37;
 
-			[FieldOffset(792)]
+			[FieldOffset(794)]
 			public byte pcFavouritesJ38;
 
-			[FieldOffset(793)]
+			[FieldOffset(795)]
 			public byte pcFavouritesJ39;
 
-			[FieldOffset(794)]
+			[FieldOffset(796)]
 			public byte pcFavouritesJ40;
 		}
 	}
