@@ -13,7 +13,7 @@ namespace GarleTra
 
         private ScannerSave scannerSave;
         //Kept here so that the scanner library's callback is not collected.
-        private Operation.DllErrorReturn ErrorCallbackA;
+        private Operation.DllErrorReturn ErrorCallback;
 
         #endregion
 
@@ -26,9 +26,9 @@ namespace GarleTra
             scannerSave = new ScannerSave();
             scannerSave.SetParentInstance(this);
 
-            ErrorCallbackA = Operation.SetError;
+            ErrorCallback = Operation.SetError;
             Operation.pcName = Environment.MachineName;
-            Operation.InitiateScanLib(Operation.pcName, ErrorCallbackA, null, null, null, scannerSave.SlaveCallbackA, null);
+            Operation.InitiateScanLib(Operation.pcName, ErrorCallback, null, null, null, scannerSave.SlaveCallback, null);
         }
 
         #endregion

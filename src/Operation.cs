@@ -25,7 +25,7 @@ namespace GarleTra
 
 		public delegate void PrintJobStatusDelegate(int val);
 
-		public delegate void UPDSlaveCallbackDelegate(UDPSlaveType errorType);
+		public delegate void UDPSlaveCallbackDelegate(UDPSlaveType reply);
 
 		public delegate void PrintTimestampDelegate(int val);
 
@@ -42,7 +42,7 @@ namespace GarleTra
 		public delegate void DllPrintJobStatus(int value);
 
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
-		public delegate void DllUDPSlaveCallback([MarshalAs(UnmanagedType.Struct)] ref UDPSlaveType errorType);
+		public delegate void DllUDPSlaveCallback([MarshalAs(UnmanagedType.Struct)] ref UDPSlaveType reply);
 
 		[UnmanagedFunctionPointer(CallingConvention.Cdecl)]
 		public delegate void DllPrintTimestampCallback(int val);

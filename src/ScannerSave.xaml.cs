@@ -32,7 +32,7 @@ namespace GarleTra
         }
         //Slave Callback Delegate
         public static Operation.UDPSlaveType slave;
-        public Operation.DllUDPSlaveCallback SlaveCallbackA;
+        public Operation.DllUDPSlaveCallback SlaveCallback;
         public List<ScanInfoItem> scanItems = new List<ScanInfoItem>();
         public List<ListInfoItem> listItems = new List<ListInfoItem>();
         public static ScannerErrors scanErrors;
@@ -48,7 +48,7 @@ namespace GarleTra
 
             mainWindowInstance = Operation.GetMainWindowInstance();
 
-            SlaveCallbackA = UDPSlaveCallbackDelegate;
+            SlaveCallback = UDPSlaveCallback;
 
             SaveButton.Visibility = Visibility.Hidden;
             ListListView.Visibility = Visibility.Hidden;
@@ -286,15 +286,15 @@ namespace GarleTra
             }
         }
 
-        private void UDPSlaveCallbackDelegate(ref Operation.UDPSlaveType errorType)
+        private void UDPSlaveCallback(ref Operation.UDPSlaveType reply)
         {
-            object[] invokeParams = { errorType };
-            Application.Current.Dispatcher.Invoke(new Operation.UPDSlaveCallbackDelegate(UpdateUDPSlave), invokeParams);
+            object[] invokeParams = { reply };
+            Application.Current.Dispatcher.Invoke(new Operation.UDPSlaveCallbackDelegate(UpdateUDPSlave), invokeParams);
         }
 
-        private void UpdateUDPSlave(Operation.UDPSlaveType errorType)
+        private void UpdateUDPSlave(Operation.UDPSlaveType reply)
         {
-            slave = errorType;
+            slave = reply;
             UpdateScannerListing();
         }
 

@@ -17,7 +17,7 @@ typedef void (*ErrorReturn)(int value, const uint16_t *str);
 typedef void (*FoundScannerReturn)(int value);
 typedef void (*ScannerStatusCallBack)(int status, const uint16_t *str);
 typedef void (*PrintJobStatus)(int value);
-typedef void (*UDPSlaveCallback)(uint8_t *errorType);
+typedef void (*UDPSlaveCallback)(uint8_t *reply);
 typedef void (*PrintTimestampCallback)(int val);
 
 static ErrorReturn errorCallback;
