@@ -97,7 +97,7 @@ namespace GarleTra
 		public static extern bool SetTimeStamp(int Year, int Day, int Month, int Hour, int Minute, int Second);
 
 		[DllImport("SakuraScan.dll", EntryPoint="?GetPrintJobInfo@@YA_NHAAH0PA_WHPAE22201H@Z", CallingConvention=CallingConvention.Cdecl)]
-		public static extern bool GetPrintJobInfo(int jobIndex, out int jobNum, out int printertStatus, [MarshalAs(UnmanagedType.LPWStr)] StringBuilder printerName, int nameSize, out byte ip1, out byte ip2, out byte ip3, out byte ip4, out int printJobStatus, [MarshalAs(UnmanagedType.LPWStr)] StringBuilder fileName, int fileNameSize);
+		public static extern bool GetPrintJobInfo(int jobIndex, out int jobNum, out int printerStatus, [MarshalAs(UnmanagedType.LPWStr)] StringBuilder printerName, int nameSize, out byte ip1, out byte ip2, out byte ip3, out byte ip4, out int printJobStatus, [MarshalAs(UnmanagedType.LPWStr)] StringBuilder fileName, int fileNameSize);
 
 		[DllImport("SakuraScan.dll", EntryPoint="?IsDPUInstalled@@YAXPA_N@Z", CallingConvention=CallingConvention.Cdecl)]
 		public static extern void IsDPUInstalled(out bool gDpu);
@@ -182,19 +182,19 @@ namespace GarleTra
 		}
 
 
-		public static bool CheckForFile(string folderpath)
+		public static bool CheckForFile(string filePath)
 		{
 			bool flag;
 			try
 			{
-				string directoryName = System.IO.Path.GetDirectoryName(folderpath);
+				string directoryName = System.IO.Path.GetDirectoryName(filePath);
 				if (!System.IO.Directory.Exists(directoryName))
 				{
 					System.IO.Directory.CreateDirectory(directoryName);
 				}
-				if (!System.IO.File.Exists(folderpath))
+				if (!System.IO.File.Exists(filePath))
 				{
-					System.IO.File.Create(folderpath).Dispose();
+					System.IO.File.Create(filePath).Dispose();
 					flag = true;
 				}
 				else
@@ -256,7 +256,7 @@ namespace GarleTra
 			return stringToDisplay;
 		}
 
-		public static bool InitaliseTimestamp(DateTime filedate)
+		public static bool InitialiseTimestamp(DateTime filedate)
 		{
 			bool flag = true;
 			if (!Culture.IsJapanese)
