@@ -10,7 +10,6 @@ namespace GarleTra
 	using System.Reflection;
 	using System.Net;
 	using System.Collections.Generic;
-	using System.Linq;
 	using System.Globalization;
 	using System.Runtime.InteropServices;
 
@@ -165,8 +164,7 @@ namespace GarleTra
 
 		public static MainWindow GetMainWindowInstance()
 		{
-			MainWindow current = (MainWindow)System.Windows.Application.Current.MainWindow;
-			return current;
+			return (MainWindow)Application.Current.MainWindow;
 		}
 
 
@@ -187,14 +185,14 @@ namespace GarleTra
 			bool flag;
 			try
 			{
-				string directoryName = System.IO.Path.GetDirectoryName(filePath);
-				if (!System.IO.Directory.Exists(directoryName))
+				string directoryName = Path.GetDirectoryName(filePath);
+				if (!Directory.Exists(directoryName))
 				{
-					System.IO.Directory.CreateDirectory(directoryName);
+					Directory.CreateDirectory(directoryName);
 				}
-				if (!System.IO.File.Exists(filePath))
+				if (!File.Exists(filePath))
 				{
-					System.IO.File.Create(filePath).Dispose();
+					File.Create(filePath).Dispose();
 					flag = true;
 				}
 				else
@@ -232,26 +230,26 @@ namespace GarleTra
 
 		public static string GetLocalAppDataPath()
 		{
-			if (!System.IO.Directory.Exists(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Lorbevik", "ScanApp Le")))
+			if (!Directory.Exists(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Lorbevik", "ScanApp Le")))
 			{
-				System.IO.Directory.CreateDirectory(System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Lorbevik", "ScanApp Le"));
+				Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Lorbevik", "ScanApp Le"));
 			}
-			return System.IO.Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Lorbevik", "ScanApp Le");
+			return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Lorbevik", "ScanApp Le");
 		}
 
 		public static string GetSoftwareVersion()
 		{
 			Assembly executingAssembly = Assembly.GetExecutingAssembly();
-			string version = ((AssemblyFileVersionAttribute)executingAssembly.GetCustomAttribute(typeof(AssemblyFileVersionAttribute))).Version;
-			string[] infoSource = ((AssemblyInformationalVersionAttribute)executingAssembly.GetCustomAttribute(typeof(AssemblyInformationalVersionAttribute))).InformationalVersion.Split(" \t".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+			string version = executingAssembly.GetCustomAttribute<AssemblyFileVersionAttribute>().Version;
+			string[] infoSource = executingAssembly.GetCustomAttribute<AssemblyInformationalVersionAttribute>().InformationalVersion.Split(" \t".ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
 			string stringToDisplay;
-			if ((int)infoSource.Length < 4)
+			if (infoSource.Length < 4)
 			{
 				stringToDisplay = "v" + version;
 			}
 			else
 			{
-				stringToDisplay = string.Concat(new string[] { "v", infoSource[1], " (build ", infoSource[3], ")" });
+				stringToDisplay = string.Concat("v", infoSource[1], " (build ", infoSource[3], ")");
 			}
 			return stringToDisplay;
 		}
@@ -280,7 +278,7 @@ namespace GarleTra
 			{
 				SetRegSecurity();
 			}
-			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
+			RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
 			if (registryKey != null)
 			{
 				registryKey.SetValue(keyName, keyValue);
@@ -296,7 +294,7 @@ namespace GarleTra
 				{
 					SetRegSecurity();
 				}
-				RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
+				RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
 				if (registryKey != null)
 				{
 					string str = GetScanDirectory();
@@ -311,7 +309,7 @@ namespace GarleTra
 					}
 					if (lastPrinterConnection != regPrinterConnection)
 					{
-						string str1 = Encryption.Encrypt(lastPrinterConnection.ToString(Operation.dateFormat), Environment.SpecialFolder.UserProfile.ToString());
+						string str1 = Encryption.Encrypt(lastPrinterConnection.ToString(dateFormat), Environment.SpecialFolder.UserProfile.ToString());
 						string str2 = (string)registryKey.GetValue("ID");
 						if (str1 != str2)
 						{
@@ -331,7 +329,7 @@ namespace GarleTra
 			}
 			try
 			{
-				RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
+				RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
 				if (registryKey != null)
 				{
 					regDirectory = (string)registryKey.GetValue("scanDirectory");
@@ -343,7 +341,7 @@ namespace GarleTra
 					}
 					else
 					{
-						SetScanDirectory(regDirectory, (int)regDirectory.Length);
+						SetScanDirectory(regDirectory, regDirectory.Length);
 						SetScanDirect(regDirectory);
 					}
 					string str = (string)registryKey.GetValue("ID");
@@ -353,12 +351,12 @@ namespace GarleTra
 						{
 							lastPrinterConnection = DateTime.Now;
 						}
-						string str1 = Encryption.Encrypt(lastPrinterConnection.ToString(Operation.dateFormat), Environment.SpecialFolder.UserProfile.ToString());
+						string str1 = Encryption.Encrypt(lastPrinterConnection.ToString(dateFormat), Environment.SpecialFolder.UserProfile.ToString());
 						registryKey.SetValue("ID", str1);
 					}
 					else
 					{
-						DateTime.TryParseExact(Encryption.Decrypt(str, Environment.SpecialFolder.UserProfile.ToString()), Operation.dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out lastPrinterConnection);
+						DateTime.TryParseExact(Encryption.Decrypt(str, Environment.SpecialFolder.UserProfile.ToString()), dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out lastPrinterConnection);
 						regPrinterConnection = lastPrinterConnection;
 					}
 					string str2 = (string)registryKey.GetValue("preview");
@@ -383,9 +381,8 @@ namespace GarleTra
 					registryKey.Close();
 				}
 			}
-			catch (UnauthorizedAccessException unauthorizedAccessException1)
+			catch (UnauthorizedAccessException unauthorizedAccessException)
 			{
-				UnauthorizedAccessException unauthorizedAccessException = unauthorizedAccessException1;
 				SetError(13, unauthorizedAccessException.ToString());
 			}
 		}
@@ -398,7 +395,7 @@ namespace GarleTra
 				SetRegSecurity();
 			}
 			string keyValue = null;
-			RegistryKey registryKey = Microsoft.Win32.Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
+			RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
 			if (registryKey != null)
 			{
 				keyValue = (string)registryKey.GetValue(keyName);
@@ -448,9 +445,9 @@ namespace GarleTra
 			}
 			else
 			{
-				string str = System.IO.Path.Combine(GetLocalAppDataPath(), "ErrorLog.log");
+				string str = Path.Combine(GetLocalAppDataPath(), "ErrorLog.log");
 				CheckForFile(str);
-				using (StreamWriter streamWriter = System.IO.File.AppendText(str))
+				using (StreamWriter streamWriter = File.AppendText(str))
 				{
 					if (!UpdateErrorFile(streamWriter))
 					{
@@ -473,7 +470,7 @@ namespace GarleTra
 				writer.WriteLine("-------------------------------");
 				writer.WriteLine(DateTime.Now.ToLongDateString());
 				writer.WriteLine("-------------------------------");
-				for (int i = 0; i < timeStampList.Count<string>(); i++)
+				for (int i = 0; i < timeStampList.Count; i++)
 				{
 					writer.WriteLine("{0}:      {1}", timeStampList[i], errorsLists[i]);
 				}

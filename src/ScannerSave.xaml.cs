@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
@@ -101,7 +100,7 @@ namespace GarleTra
                     scanErrors.errorList = new string[10];
 
                     byte[] errorBytes = { slave.errors1, slave.errors2, slave.errors3, slave.errors4, slave.errors5, slave.errors6, slave.errors7, slave.errors8, slave.errors9, slave.errors10 };
-                    for (int i = errorBytes.Count() - 1; i >= 0; i--)
+                    for (int i = errorBytes.Length - 1; i >= 0; i--)
                     {
                         scanErrors.errorList[i] = errorBytes[i].ToString();
                     }
