@@ -126,28 +126,28 @@ namespace GarleTra
 
 		public static string GetScanDirectory()
 		{
-			string str;
+			string directory;
 			if (scanDirectory != null)
 			{
 				if (scanDirectory == "")
 				{
 					scanDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\";
 					SetScanDirect(scanDirectory);
-					str = scanDirectory;
+					directory = scanDirectory;
 				}
 				else
 				{
 					SetScanDirect(scanDirectory);
-					str = scanDirectory;
+					directory = scanDirectory;
 				}
 			}
 			else
 			{
 				scanDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\";
 				SetScanDirect(scanDirectory);
-				str = scanDirectory;
+				directory = scanDirectory;
 			}
-			return str;
+			return directory;
 		}
 
 		public static void SetScanDirect(string folderPath)
@@ -170,19 +170,19 @@ namespace GarleTra
 
 		public static bool SetPrinterDatetime()
 		{
-			bool flag = true;
+			bool stamped = true;
 			if (!Culture.IsJapanese)
 			{
 				lastPrinterConnection = DateTime.Now;
-				flag = SetTimeStamp(lastPrinterConnection.Year, lastPrinterConnection.Day, lastPrinterConnection.Month, lastPrinterConnection.Hour, lastPrinterConnection.Minute, lastPrinterConnection.Second);
+				stamped = SetTimeStamp(lastPrinterConnection.Year, lastPrinterConnection.Day, lastPrinterConnection.Month, lastPrinterConnection.Hour, lastPrinterConnection.Minute, lastPrinterConnection.Second);
 			}
-			return flag;
+			return stamped;
 		}
 
 
 		public static bool CheckForFile(string filePath)
 		{
-			bool flag;
+			bool fileReady;
 			try
 			{
 				string directoryName = Path.GetDirectoryName(filePath);
@@ -193,39 +193,39 @@ namespace GarleTra
 				if (!File.Exists(filePath))
 				{
 					File.Create(filePath).Dispose();
-					flag = true;
+					fileReady = true;
 				}
 				else
 				{
-					flag = true;
+					fileReady = true;
 				}
 			}
 			catch (NullReferenceException nullReferenceException)
 			{
 				Console.WriteLine(nullReferenceException.Data.ToString());
-				flag = false;
+				fileReady = false;
 			}
 			catch (ArgumentException argumentException)
 			{
 				Console.WriteLine(argumentException.Data.ToString());
-				flag = false;
+				fileReady = false;
 			}
 			catch (FileFormatException fileFormatException)
 			{
 				Console.WriteLine(fileFormatException.Data.ToString());
-				flag = false;
+				fileReady = false;
 			}
 			catch (FileNotFoundException fileNotFoundException)
 			{
 				Console.WriteLine(fileNotFoundException.Data.ToString());
-				flag = false;
+				fileReady = false;
 			}
 			catch (Exception exception)
 			{
 				Console.WriteLine(exception.Data.ToString());
-				flag = false;
+				fileReady = false;
 			}
-			return flag;
+			return fileReady;
 		}
 
 		public static string GetLocalAppDataPath()
@@ -256,20 +256,20 @@ namespace GarleTra
 
 		public static bool InitialiseTimestamp(DateTime filedate)
 		{
-			bool flag = true;
+			bool stamped = true;
 			if (!Culture.IsJapanese)
 			{
 				if (filedate == DateTime.MinValue)
 				{
 					DateTime now = DateTime.Now;
-					flag = SetTimeStamp(now.Year, now.Day, now.Month, now.Hour, now.Minute, now.Second);
+					stamped = SetTimeStamp(now.Year, now.Day, now.Month, now.Hour, now.Minute, now.Second);
 				}
 				else
 				{
-					flag = SetTimeStamp(lastPrinterConnection.Year, lastPrinterConnection.Day, lastPrinterConnection.Month, lastPrinterConnection.Hour, lastPrinterConnection.Minute, lastPrinterConnection.Second);
+					stamped = SetTimeStamp(lastPrinterConnection.Year, lastPrinterConnection.Day, lastPrinterConnection.Month, lastPrinterConnection.Hour, lastPrinterConnection.Minute, lastPrinterConnection.Second);
 				}
 			}
-			return flag;
+			return stamped;
 		}
 
 		public static void WriteRegistryKey(string keyName, string keyValue)
@@ -297,10 +297,10 @@ namespace GarleTra
 				RegistryKey registryKey = Registry.CurrentUser.CreateSubKey("SOFTWARE\\GalraTra\\Lei");
 				if (registryKey != null)
 				{
-					string str = GetScanDirectory();
-					if (str != regDirectory)
+					string directory = GetScanDirectory();
+					if (directory != regDirectory)
 					{
-						registryKey.SetValue("scanDirectory", str);
+						registryKey.SetValue("scanDirectory", directory);
 					}
 
 					if (lastPrinterConnection == DateTime.MinValue)
@@ -309,11 +309,11 @@ namespace GarleTra
 					}
 					if (lastPrinterConnection != regPrinterConnection)
 					{
-						string str1 = Encryption.Encrypt(lastPrinterConnection.ToString(dateFormat), Environment.SpecialFolder.UserProfile.ToString());
-						string str2 = (string)registryKey.GetValue("ID");
-						if (str1 != str2)
+						string newId = Encryption.Encrypt(lastPrinterConnection.ToString(dateFormat), Environment.SpecialFolder.UserProfile.ToString());
+						string storedId = (string)registryKey.GetValue("ID");
+						if (newId != storedId)
 						{
-							registryKey.SetValue("ID", str1);
+							registryKey.SetValue("ID", newId);
 						}
 					}
 					registryKey.Close();
@@ -344,32 +344,32 @@ namespace GarleTra
 						SetScanDirectory(regDirectory, regDirectory.Length);
 						SetScanDirect(regDirectory);
 					}
-					string str = (string)registryKey.GetValue("ID");
-					if (str == null)
+					string storedId = (string)registryKey.GetValue("ID");
+					if (storedId == null)
 					{
 						if (lastPrinterConnection == DateTime.MinValue)
 						{
 							lastPrinterConnection = DateTime.Now;
 						}
-						string str1 = Encryption.Encrypt(lastPrinterConnection.ToString(dateFormat), Environment.SpecialFolder.UserProfile.ToString());
-						registryKey.SetValue("ID", str1);
+						string newId = Encryption.Encrypt(lastPrinterConnection.ToString(dateFormat), Environment.SpecialFolder.UserProfile.ToString());
+						registryKey.SetValue("ID", newId);
 					}
 					else
 					{
-						DateTime.TryParseExact(Encryption.Decrypt(str, Environment.SpecialFolder.UserProfile.ToString()), dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out lastPrinterConnection);
+						DateTime.TryParseExact(Encryption.Decrypt(storedId, Environment.SpecialFolder.UserProfile.ToString()), dateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out lastPrinterConnection);
 						regPrinterConnection = lastPrinterConnection;
 					}
-					string str2 = (string)registryKey.GetValue("preview");
-					if (str2 == null)
+					string preview = (string)registryKey.GetValue("preview");
+					if (preview == null)
 					{
 						PDFPreview = true;
 						registryKey.SetValue("preview", PDFPreview.ToString());
 					}
-					else if (str2 == "False")
+					else if (preview == "False")
 					{
 						PDFPreview = false;
 					}
-					else if (str2 == "True")
+					else if (preview == "True")
 					{
 						PDFPreview = true;
 					}
@@ -438,33 +438,33 @@ namespace GarleTra
 
 		public static bool HandleErrorReport()
 		{
-			bool flag;
+			bool written;
 			if (timeStampList == null || timeStampList.Count <= 0)
 			{
-				flag = true;
+				written = true;
 			}
 			else
 			{
-				string str = Path.Combine(GetLocalAppDataPath(), "ErrorLog.log");
-				CheckForFile(str);
-				using (StreamWriter streamWriter = File.AppendText(str))
+				string logPath = Path.Combine(GetLocalAppDataPath(), "ErrorLog.log");
+				CheckForFile(logPath);
+				using (StreamWriter streamWriter = File.AppendText(logPath))
 				{
 					if (!UpdateErrorFile(streamWriter))
 					{
-						flag = false;
+						written = false;
 					}
 					else
 					{
-						flag = true;
+						written = true;
 					}
 				}
 			}
-			return flag;
+			return written;
 		}
 
 		public static bool UpdateErrorFile(StreamWriter writer)
 		{
-			bool flag;
+			bool written;
 			try
 			{
 				writer.WriteLine("-------------------------------");
@@ -478,11 +478,11 @@ namespace GarleTra
 			}
 			catch (Exception)
 			{
-				flag = false;
-				return flag;
+				written = false;
+				return written;
 			}
-			flag = true;
-			return flag;
+			written = true;
+			return written;
 		}
 
 		[StructLayout(LayoutKind.Explicit)]
